@@ -70,6 +70,11 @@ namespace QRCode
                 Environment.Exit(1);
             }
 
+            СохранитьQRКод(args);
+        }
+
+        internal static void СохранитьQRКод(string[] args)
+        {
             string файл = args[0];
             string данные = args[1];
             // Underscores become spaces, so the encoded text can never hold a literal underscore.
