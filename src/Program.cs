@@ -18,7 +18,7 @@ namespace QRCode
         [STAThread]
         static void Main(string[] args)
         {
-            if (args.Length == 0)
+            if (args.Length < 2)
             {
                 return;
             }
