@@ -85,25 +85,25 @@ namespace QRCode
             var encodedBitMatrix = barcodeWriter.encode(данные, BarcodeFormat.QR_CODE, 113, 113, hints);
             var barcodeWriter1 = new ZXing.BarcodeWriter();
             var bitMap1 = barcodeWriter1.Write(encodedBitMatrix);
-            int цвет = 0;
-            Color ыыы;
+            int естьНебелый = 0;
+            Color пиксель;
             // Checks the top-left 18×18 pixels (0 to 17 inclusive). If every one is opaque white,
             // the symbol sits inside a wide border and is encoded again at a larger size.
             for (int x = 0; x <= 17; x++)
             {
                 for (int y = 0; y <= 17; y++)
                 {
-                    ыыы=bitMap1.GetPixel(x, y);
+                    пиксель=bitMap1.GetPixel(x, y);
 
-                    if (ыыы!= Color.FromArgb(255, 255, 255, 255))
+                    if (пиксель!= Color.FromArgb(255, 255, 255, 255))
                     {                      
-                        цвет= 1;
+                        естьНебелый= 1;
                         continue;
                     }
                 }
             }
 
-            if (цвет == 0)
+            if (естьНебелый == 0)
             {
                 // The second encode keeps the same hints, and its result is saved without another
                 // check.
